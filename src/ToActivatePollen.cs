@@ -19,7 +19,7 @@ public class ToActivatePollen : MonoBehaviour{
 	{
 		if(collider.transform.name == "Player")
 		{
-			
+			ToReleasePollens();
 		}
 	}
 
