@@ -28,8 +28,7 @@ namespace UnityEngine
 
 		public static void Reset()
 		{
-			roots.Clear(); scenes.Clear(); routines.Clear(); Labels.Clear(); PlayerPrefs.values.Clear();
-			Physics.touching.Clear();
+			roots.Clear(); scenes.Clear(); Labels.Clear(); PlayerPrefs.values.Clear();
 			Time.timeScale = 1; clock = 0; pending = null; Scene = null; Quit = false; OpenedUrl = null;
 			Input.Clear();
 		}

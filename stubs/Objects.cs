@@ -52,10 +52,10 @@ namespace UnityEngine
 
 		static object Remap(object value, Dictionary<object, object> map)
 		{
-			if (value is Array array && value is Object[])
+			if (value is Object[] array)
 			{
-				var copy = (Array)array.Clone();
-				for (int i = 0; i < copy.Length; i++) copy.SetValue(Remap(copy.GetValue(i), map), i);
+				var copy = (Object[])array.Clone();
+				for (int i = 0; i < copy.Length; i++) copy[i] = (Object)Remap(copy[i], map);
 				return copy;
 			}
 			return value != null && map.TryGetValue(value, out object copied) ? copied : value;
@@ -118,9 +118,6 @@ namespace UnityEngine
 		public string tag => gameObject.tag;
 		public Animation animation => gameObject.animation;
 		public Rigidbody rigidbody => gameObject.rigidbody;
-		public Renderer renderer => gameObject.renderer;
-		public AudioSource audio => gameObject.audio;
-		public Component GetComponent(Type type) => gameObject.GetComponent(type);
 
 		internal virtual Component Clone() => (Component)MemberwiseClone();
 	}

@@ -31,13 +31,13 @@ namespace UnityEngine
 		public static Camera main =>
 			Engine.Live().Where(g => g.tag == "MainCamera").Select(g => g.GetComponent<Camera>()).FirstOrDefault(c => c != null);
 
-		public Ray ScreenPointToRay(Vector3 position) => new Ray(new Vector3(position.x, position.y, transform.position.z), Vector3.forward);
+		/// <summary>A ray straight into the scene from that point, one to one onto world x, y.</summary>
+		public Ray ScreenPointToRay(Vector3 position) => new Ray { origin = new Vector3(position.x, position.y, transform.position.z) };
 	}
 
 	public struct Ray
 	{
-		public Vector3 origin, direction;
-		public Ray(Vector3 origin, Vector3 direction) { this.origin = origin; this.direction = direction; }
+		public Vector3 origin;
 	}
 
 	public struct RaycastHit
@@ -49,12 +49,12 @@ namespace UnityEngine
 	{
 		internal static HashSet<(Collider body, Collider other)> touching = new HashSet<(Collider, Collider)>();
 
-		static List<Collider> Colliders() => Engine.Live().Select(g => g.GetComponent<Collider>()).Where(c => c != null).ToList();
+		static List<Collider> Colliders(List<GameObject> live) => live.Select(g => g.GetComponent<Collider>()).Where(c => c != null).ToList();
 
 		/// <summary>Hits the live collider that holds the ray's x, y, nearest the camera.</summary>
 		public static bool Raycast(Ray ray, out RaycastHit hit)
 		{
-			Collider nearest = Colliders().Where(c => c.Holds(ray.origin.x, ray.origin.y))
+			Collider nearest = Colliders(Engine.Live()).Where(c => c.Holds(ray.origin.x, ray.origin.y))
 				.OrderBy(c => Math.Abs(c.transform.position.z - ray.origin.z)).FirstOrDefault();
 			hit = new RaycastHit { transform = nearest?.transform };
 			return nearest != null;
@@ -62,13 +62,14 @@ namespace UnityEngine
 
 		internal static void Step(float deltaTime)
 		{
-			foreach (var body in Engine.Live().Select(g => g.rigidbody).Where(b => b != null))
+			List<GameObject> live = Engine.Live();
+			foreach (var body in live.Select(g => g.rigidbody).Where(b => b != null))
 			{
 				body.velocity = body.velocity + body.force * deltaTime;
 				body.force = Vector3.zero;
 				body.transform.position = body.transform.position + body.velocity * deltaTime;
 			}
-			var colliders = Colliders();
+			var colliders = Colliders(live);
 			var now = new HashSet<(Collider, Collider)>();
 			foreach (var body in colliders.Where(c => c.rigidbody != null))
 				foreach (var other in colliders)
