@@ -38,7 +38,7 @@ namespace UnityEngine
 		/// <summary>Builds the scene in place of the old one, then wakes what is live.</summary>
 		public static void Load(string scene)
 		{
-			foreach (var root in roots.ToArray()) Remove(root);
+			foreach (var root in roots.ToArray()) root.transform.Detach();
 			routines.Clear();
 			Physics.touching.Clear();
 			building = true;
@@ -154,8 +154,6 @@ namespace UnityEngine
 			routine.resumeAt = clock + (routine.body.Current is WaitForSeconds wait ? wait.seconds : 0);
 			return true;
 		}
-
-		internal static void Remove(GameObject gameObject) => gameObject.transform.Detach();
 
 		class Routine
 		{

@@ -63,7 +63,7 @@ namespace UnityEngine
 
 		public static void Destroy(Object obj)
 		{
-			if (obj is GameObject gameObject) Engine.Remove(gameObject);
+			if (obj is GameObject gameObject) gameObject.transform.Detach();
 		}
 	}
 
@@ -155,8 +155,7 @@ namespace UnityEngine
 			get => parentTransform;
 			set
 			{
-				if (parentTransform != null) parentTransform.children.Remove(this);
-				else Engine.roots.Remove(gameObject);
+				Detach();
 				parentTransform = value;
 				if (value != null) value.children.Add(this);
 				else Engine.roots.Add(gameObject);

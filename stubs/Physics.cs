@@ -10,12 +10,13 @@ namespace UnityEngine
 	{
 		public Vector2 size = new Vector2(1, 1);
 
-		internal bool Holds(float x, float y) =>
-			Math.Abs(x - transform.position.x) < size.x / 2 && Math.Abs(y - transform.position.y) < size.y / 2;
+		internal bool Holds(float x, float y) => Meets(x, y, 0, 0);
 
-		internal bool Overlaps(Collider other) =>
-			Math.Abs(other.transform.position.x - transform.position.x) < (size.x + other.size.x) / 2 &&
-			Math.Abs(other.transform.position.y - transform.position.y) < (size.y + other.size.y) / 2;
+		internal bool Overlaps(Collider other) => Meets(other.transform.position.x, other.transform.position.y, other.size.x, other.size.y);
+
+		/// <summary>Whether a box of that size round x, y overlaps this one.</summary>
+		bool Meets(float x, float y, float width, float height) =>
+			Math.Abs(x - transform.position.x) < (size.x + width) / 2 && Math.Abs(y - transform.position.y) < (size.y + height) / 2;
 	}
 
 	public class Rigidbody : Component
