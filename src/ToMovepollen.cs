@@ -25,12 +25,12 @@ public class ToMovepollen : MonoBehaviour {
 	
 	// make the movement of pollen after each level
 	public void Update ()  {
-		// Below 18 passes the pollen turns at degrees, above 18 at degrees1; both default to 10.
+		// Below 18 passes the pollen turns at degrees, from 18 on at degrees1; both default to 10.
 		if (PlayerPrefs.GetInt ("Check") < 18) {
 
 			transform.RotateAround(target.transform.position, Vector3.back, degrees * Time.deltaTime);
 		}
-		if (PlayerPrefs.GetInt ("Check") > 18) {
+		if (PlayerPrefs.GetInt ("Check") >= 18) {
 
 			transform.RotateAround(target.transform.position, Vector3.back, degrees1 * Time.deltaTime);
 		}
