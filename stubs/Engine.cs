@@ -93,7 +93,7 @@ namespace UnityEngine
 			foreach (var child in gameObject.transform.children) Walk(child.gameObject, live);
 		}
 
-		static IEnumerable<MonoBehaviour> Scripts(GameObject gameObject) => gameObject.components.OfType<MonoBehaviour>().ToArray();
+		internal static IEnumerable<MonoBehaviour> Scripts(GameObject gameObject) => gameObject.components.OfType<MonoBehaviour>().ToArray();
 
 		/// <summary>Awake, once, for each script of what is live from here down.</summary>
 		internal static void Wake(GameObject gameObject)

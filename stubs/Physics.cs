@@ -84,8 +84,8 @@ namespace UnityEngine
 
 		static void Tell(string message, Collider body, Collider other)
 		{
-			foreach (var script in other.gameObject.components.OfType<MonoBehaviour>().ToArray()) Engine.Send(script, message, body);
-			foreach (var script in body.gameObject.components.OfType<MonoBehaviour>().ToArray()) Engine.Send(script, message, other);
+			foreach (var script in Engine.Scripts(other.gameObject)) Engine.Send(script, message, body);
+			foreach (var script in Engine.Scripts(body.gameObject)) Engine.Send(script, message, other);
 		}
 	}
 }
