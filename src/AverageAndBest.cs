@@ -37,11 +37,6 @@ public class AverageAndBest : MonoBehaviour{
 			BestScore = CurrentScore;
 		}
 		
-		else
-		{
-			BestScore = BestScore;
-		}
-		
 		BestScoreHolder.text = BestScore.ToString();
 		BestScoreHolder1.text = BestScore.ToString();
 	}
