@@ -25,7 +25,7 @@ public class ToHidePollen : MonoBehaviour
 			collider.transform.gameObject.active = false;
 			ScriptHolder.OnTouchingPollen();
 			// The sound object stays on for 0.8 seconds, then is switched off.
-			yield return new WaitForSeconds((float)0.800000);
+			yield return new WaitForSeconds(0.8f);
 			polenSound.active = false;
 		}
 	}
