@@ -61,13 +61,13 @@ public class ToStartGame : MonoBehaviour {
 	//this is for device
 	public void ForDevice(){
 //to scan every touch
-		foreach(Touch ua in Input.touches)
+		foreach(Touch touch in Input.touches)
 		{
 			
-			Ray ray = Camera.main.ScreenPointToRay (ua.position);
+			Ray ray = Camera.main.ScreenPointToRay (touch.position);
 			if(Physics.Raycast(ray, out hit)){
 				// Only a new touch counts, so a held finger cannot start the game twice.
-				if(hit.transform.name == "xxx" && flag == false && ua.phase == TouchPhase.Began)	
+				if(hit.transform.name == "xxx" && flag == false && touch.phase == TouchPhase.Began)	
 				{
 //to activete the platform
 					((jump)Bee.GetComponent("jump")).enabled = true;
