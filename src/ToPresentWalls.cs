@@ -28,8 +28,8 @@ public class ToPresentWalls : MonoBehaviour {
 	 public void Walls1()
 	{
 	
-		GameObject a;
-		GameObject g;
+		GameObject previousWalls;
+		GameObject wallSet;
 		// Level 0 also clears the last set and re-arms the final band flag, so a new round starts
 		// clean.
 		if (PlayerPrefs.GetInt ("Level") < 1) 
@@ -37,77 +37,71 @@ public class ToPresentWalls : MonoBehaviour {
 			//flag to Activate second level
 			flagForLevel6 = false;
 			//Find the Object
-			a=null;
-			a = GameObject.Find ("WallsForLevel16_17_18(Clone)");
+			previousWalls = GameObject.Find ("WallsForLevel16_17_18(Clone)");
 			//Destroy the wall
-			Destroy (a);
-			g = Walls [0];
+			Destroy (previousWalls);
+			wallSet = Walls [0];
 			//if level is flagForLevel1 istanciate the Walls at the Point
 			if (flagForLevel1 == false) {
-				Instantiate (g, TargetPoint.position, TargetPoint.rotation);
+				Instantiate (wallSet, TargetPoint.position, TargetPoint.rotation);
 				flagForLevel1 = true;
 			}
 		}
 		if (PlayerPrefs.GetInt ("Level") > 1 && PlayerPrefs.GetInt ("Level") < 4) 
 		{
-			g = Walls[1];
+			wallSet = Walls[1];
 			// Clearing the earlier flag lets that set be spawned again when its band comes round.
 			flagForLevel1 = false;
 			if (flagForLevel2 == false) {
-				Instantiate (g, TargetPoint.position, TargetPoint.rotation);
+				Instantiate (wallSet, TargetPoint.position, TargetPoint.rotation);
 				flagForLevel2 = true;
 			}
-			a=null;
 			// Find returns only one match, so only one clone with this name is destroyed per call.
-			a = GameObject.Find ("WallsForLevel1_2_3(Clone)");
-			Destroy (a);
+			previousWalls = GameObject.Find ("WallsForLevel1_2_3(Clone)");
+			Destroy (previousWalls);
 		}
 		if (PlayerPrefs.GetInt ("Level") > 4 && PlayerPrefs.GetInt ("Level") <7) {
-			g = Walls [2];
+			wallSet = Walls [2];
 			flagForLevel2 = false;
 			if (flagForLevel3 == false) {
-				Instantiate (g, TargetPoint.position, TargetPoint.rotation);
+				Instantiate (wallSet, TargetPoint.position, TargetPoint.rotation);
 				flagForLevel3 = true;
 			}
-			a = null;
-			a = GameObject.Find ("WallsForLevel4_5_6(Clone)");
-			Destroy (a);
+			previousWalls = GameObject.Find ("WallsForLevel4_5_6(Clone)");
+			Destroy (previousWalls);
 		}
 		if (PlayerPrefs.GetInt ("Level") > 7 && PlayerPrefs.GetInt ("Level") < 10) 
 		{
-			g = Walls[3];
+			wallSet = Walls[3];
 			flagForLevel3 = false;
 			if(flagForLevel4 == false){
-				Instantiate(g,TargetPoint.position,TargetPoint.rotation);
+				Instantiate(wallSet,TargetPoint.position,TargetPoint.rotation);
 				flagForLevel4 = true;
 			}
-			a =null;
-			a = GameObject.Find ("WallsForLevel7_8_9(Clone)");
-			Destroy (a);
+			previousWalls = GameObject.Find ("WallsForLevel7_8_9(Clone)");
+			Destroy (previousWalls);
 		}
 		if (PlayerPrefs.GetInt ("Level") > 10 && PlayerPrefs.GetInt ("Level") < 13) 
 		{
-			g= Walls[4];
+			wallSet = Walls[4];
 			flagForLevel4 = false;
 			if(flagForLevel5 == false){
-				Instantiate(g,TargetPoint.position,TargetPoint.rotation);
+				Instantiate(wallSet,TargetPoint.position,TargetPoint.rotation);
 				flagForLevel5 = true;
 			}
-			a = null;
-			a = GameObject.Find ("WallsForLevel10_11_12(Clone)");
-			Destroy (a);
+			previousWalls = GameObject.Find ("WallsForLevel10_11_12(Clone)");
+			Destroy (previousWalls);
 		}
 		if (PlayerPrefs.GetInt ("Level") > 13 && PlayerPrefs.GetInt ("Level") < 16) 
 		{
-			g = Walls[5];
+			wallSet = Walls[5];
 			flagForLevel5 = false;
 			if(flagForLevel6 == false){
-				Instantiate(g,TargetPoint.position,TargetPoint.rotation);
+				Instantiate(wallSet,TargetPoint.position,TargetPoint.rotation);
 				flagForLevel6 = true;
 			}
-			a =null;
-			a = GameObject.Find ("WallsForLevel13_14_15(Clone)");
-			Destroy (a);
+			previousWalls = GameObject.Find ("WallsForLevel13_14_15(Clone)");
+			Destroy (previousWalls);
 		}
 	}
 }
