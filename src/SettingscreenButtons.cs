@@ -72,12 +72,12 @@ public class SettingscreenButtons : MonoBehaviour{
 	{
 		if(hit.transform.name=="Off")
 		{
-			Onn();
+			SwitchAudioOn();
 		}
 		
 		if(hit.transform.name=="On")
 		{
-			Of();
+			SwitchAudioOff();
 		}
 		
 		if(hit.transform.name=="Mins")
@@ -127,14 +127,14 @@ public class SettingscreenButtons : MonoBehaviour{
 	/// <summary>
 	/// Called when the Off icon is tapped, so it switches audio on.
 	/// </summary>
-	public virtual void Onn()
+	public virtual void SwitchAudioOn()
 	{ 
 		On.active=true;
 		Off.active=false;
 		PlayerPrefs.SetString("PlayerAudio","true");
 	}
 	
-	public virtual void Of()
+	public virtual void SwitchAudioOff()
 	{
 		On.active=false;
 		Off.active=true;
