@@ -10,7 +10,7 @@ public class ToActivateLevelChanger : MonoBehaviour{
 	}
 	
 	/// <summary>
-	/// Every player entry activates CheckLevel and sets the flag; Walls1 runs only on the first.
+	/// Every player entry activates CheckLevel and sets the flag; PresentWalls runs only on the first.
 	/// </summary>
 	public virtual void OnTriggerEnter(Collider collider)
 	{
@@ -21,7 +21,7 @@ public class ToActivateLevelChanger : MonoBehaviour{
 			
 			if(flag == false)
 			{
-				ACtivateWallsOBJScript.Walls1();
+				ACtivateWallsOBJScript.PresentWalls();
 				flag = true;
 			}
 		}

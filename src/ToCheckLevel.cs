@@ -35,7 +35,7 @@ public class ToCheckLevel : MonoBehaviour {
 			//to Check which Level is
 			ChangeBGScript.CheckWhichLevel();
 			//to Check After which Level Wall is to be activated
-			ACtivateWallsOBJScript.Walls1();
+			ACtivateWallsOBJScript.PresentWalls();
 			// Count is bumped after the wall and background checks, so those checks see the value
 			// from before this pass.
 			Count++;

@@ -25,7 +25,7 @@ public class ToPresentWalls : MonoBehaviour {
 	
 	}
 	//This function Activate  the Walls after every 3 levels
-	 public void Walls1()
+	 public void PresentWalls()
 	{
 	
 		GameObject previousWalls;
